@@ -1,0 +1,8 @@
+/// <summary>
+/// Dynamic is 0, so it is the default for an unset field.
+/// </summary>
+public enum LightShaftsShadowmapMode
+{
+    Dynamic,
+    Static
+}
