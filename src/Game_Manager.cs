@@ -717,6 +717,8 @@ public class Game_Manager : MonoBehaviour {
 		respawnDialogue.SetActive (false);
 		gamePlayDialogue.SetActive (true);
 		reset_time ();
+		reset_chance--;
+		current_Status = GameStatus.Game_Play;
 	}
 	//function to reset chance amd respawn chance 
 	public  void Revive_chance(){
@@ -731,6 +733,8 @@ public class Game_Manager : MonoBehaviour {
 		
 		}
 		reset_time ();
+		reset_chance--;
+		current_Status = GameStatus.Game_Play;
 	}
 
 	void boost_counter(){

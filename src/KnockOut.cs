@@ -4,7 +4,7 @@ using System.Collections;
 
 /// <summary>
 /// Trigger marker for knockout races. Counter and per-car flags are static, so every KnockOut
-/// instance in the scene shares them and they persist until the domain reloads.
+/// instance in the scene shares them; they are set back when a knock-out race starts.
 /// </summary>
 public class KnockOut : MonoBehaviour
 {
@@ -22,6 +22,12 @@ public class KnockOut : MonoBehaviour
 
     public bool isKnockOut_Exit;
     public Text eliminate_text;
+
+    void Start ()
+    {
+        knockOut_Counter = 0;
+        opponent1_ = opponent2_ = player_ = true;
+    }
 
     void OnTriggerEnter (Collider col)
     {

@@ -83,6 +83,7 @@ public class adInitialize : MonoBehaviour {
     /// </summary>
     public void requestAdmobRewarded()
     {
+        AdsManager.Instance.RequestRewardBasedVideo(admobRewardedVideo);
     }
 
     public void showAdmobRewarded()
