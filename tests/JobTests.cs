@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using Xunit;
@@ -294,7 +295,7 @@ public class JobTests
 
 	static string[] Concat(params string[][] parts)
 	{
-		System.Collections.Generic.List<string> all = new System.Collections.Generic.List<string>();
+		List<string> all = new List<string>();
 		foreach (string[] part in parts)
 		{
 			all.AddRange(part);
