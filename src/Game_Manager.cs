@@ -93,7 +93,7 @@ public class Game_Manager : MonoBehaviour {
 
 
         // to save total score 
-        if (!PlayerPrefs.HasKey("scores"))
+        if (PlayerPrefs.HasKey("scores"))
         {
             score = PlayerPrefs.GetInt("scores");
         }

@@ -43,7 +43,9 @@ public class KnockOut : MonoBehaviour
                 // every other crossing only increments the tally.
                 if ((knockOut_Counter == 6) || (knockOut_Counter == 8)) {
                     col.gameObject.GetComponentInParent<RCCAICarController> ().eliminate ();
-                    // Started by name, so renaming the coroutine breaks this silently.
+                    // Started by name, so renaming the coroutine breaks this silently; a run
+                    // left from an earlier elimination is stopped so it cannot clear this text.
+                    StopCoroutine ("refresh_EliminatedText");
                     StartCoroutine ("refresh_EliminatedText");
 
                     //// show the text for player that opponent is eliminated
@@ -59,6 +61,7 @@ public class KnockOut : MonoBehaviour
                 knockOut_Counter += 1;
                 if ((knockOut_Counter == 6) || (knockOut_Counter == 8)) {
                     col.gameObject.GetComponentInParent<RCCAICarController> ().eliminate ();
+                    StopCoroutine ("refresh_EliminatedText");
                     StartCoroutine ("refresh_EliminatedText");
 
                     //// show the text for player that opponent is eliminated

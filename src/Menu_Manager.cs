@@ -17,7 +17,7 @@ public class Menu_Manager : MonoBehaviour {
 	public GameObject settingDialogue;
 	public GameObject loading_panel;
 
-	int current_quality_value;
+	int current_quality_value = -1;
 
 	bool isClickable = false;
 
@@ -78,8 +78,7 @@ public class Menu_Manager : MonoBehaviour {
 
 		
 	
-		// current_quality_value starts at 0. The stored quality is applied only when the engine's
-		// level is not 0, so a stored non-zero value is skipped while the engine is at level 0.
+		// current_quality_value starts at -1, below every level, so the stored quality is applied.
 		if(current_quality_value != QualitySettings.GetQualityLevel()){
 			
 			QualitySettings.SetQualityLevel (data_utility.instance.quality_value);
@@ -155,8 +154,6 @@ public class Menu_Manager : MonoBehaviour {
 				hide_NativeLarge();
 
 				#endregion hide_NativeAds
-
-				PlaySound.instance.PlayButtonSound ();
 			}
 		}
 	}

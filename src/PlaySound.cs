@@ -92,11 +92,12 @@ public class PlaySound : MonoBehaviour {
 		}
 		else
 		{
-			// Unlike the play branch, these loops do not skip null entries, so an empty slot in
-			// the array throws.
 			for (int i = 0; i <awakeAudioSources.Length; i++) 
 			{
-				awakeAudioSources[i].Pause();
+				if(awakeAudioSources[i])
+				{
+					awakeAudioSources[i].Pause();
+				}
 			}
 		}
 	}
@@ -117,7 +118,10 @@ public class PlaySound : MonoBehaviour {
 		{
 			for (int i = 0; i < awakeSoundSources.Length; i++) 
 			{
-				awakeSoundSources[i].Pause();
+				if(awakeSoundSources[i])
+				{
+					awakeSoundSources[i].Pause();
+				}
 			}
 		}
 	}
@@ -126,7 +130,10 @@ public class PlaySound : MonoBehaviour {
 	{
 		for (int i = 0; i < awakeAudioSources.Length; i++) 
 		{
-			awakeAudioSources[i].Pause();
+			if(awakeAudioSources[i])
+			{
+				awakeAudioSources[i].Pause();
+			}
 		}
 	}
 	//-------------------------------

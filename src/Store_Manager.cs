@@ -85,6 +85,11 @@ public class Store_Manager : MonoBehaviour
 		current_vehicle = all_vehicles[current_vehicle_no];
 		current_vehicle.SetActive (true);
 		check_Available_Car ();
+		// The last car opens with next hidden, as next_button leaves it.
+		if(current_vehicle_no>=total_vehicles-1)
+		{
+			button_status(next,false);
+		}
 		Invoke("show_cash",0.2f);
 
 		loading_text=loading_text_1;

@@ -61,6 +61,8 @@ public class adInitialize : MonoBehaviour {
             AdsManager.Instance.InitAppLovin(AppLovin_sdk_Key);
             AdsManager.Instance.LoadAppLovin();
 
+			AdsManager.Instance.initSmallNativeAd (smallNativeID, smallwidth, smallheight, smallNativePosition);
+			AdsManager.Instance.initMediumNativeAd (mediumNativeID, mediumwidth, mediumheight, mediumNativePosition);
 			AdsManager.Instance.initLargeNativeAd (largeNativeID, largewidth, largeheight, largeNativePosition);
 
             AdsManager.Instance.LoadApLovinRewardedVideo();

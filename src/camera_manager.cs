@@ -13,6 +13,9 @@ public class camera_manager : MonoBehaviour {
     {
         // Index is advanced before use. Starting at 0, the first call enables camera 1.
         current_cameraNo++;
+        // With one camera or none the index is past the end already; it wraps to 0.
+        if (current_cameraNo >= all_cameras.Length)
+            current_cameraNo = 0;
 
         for(int i =0; i < all_cameras.Length; i++)
         {

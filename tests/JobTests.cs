@@ -104,6 +104,10 @@ public class JobTests
 		Assert.Contains("  RedCar\n", Game.Shows(output)[1]);
 		Assert.DoesNotContain("Previous", Game.Shows(output)[1]);
 		Assert.Contains("\"cV_N\":0", Game.Save(folder));
+
+		output = Game.Run(Game.FolderWith("\"gCA_C\":1", "\"cV_N\":7"), Game.ToStore, "show");
+		Assert.Contains("  GreenCarAdv\n", Game.Shows(output)[0]);
+		Assert.DoesNotContain("  Next\n", Game.Shows(output)[0]);
 	}
 
 	[Fact]
@@ -348,10 +352,10 @@ public class JobTests
 	[Fact]
 	public void AdButtons_ReachTheAdsStandIn_AdmobRewardedCanBeRequested()
 	{
-		string output = Game.Run(Game.NewFolder(), "click adInitialize.requestAdmobRewarded", "click adInitialize.showAdmobRewarded", "click adInitialize.showSmallNativeAd", "show", "click adInitialize.hideSmallNativeAd", "click adInitialize.hideAdmobBanner", "show");
+		string output = Game.Run(Game.NewFolder(), "click adInitialize.requestAdmobRewarded", "click adInitialize.showAdmobRewarded", "click adInitialize.showSmallNativeAd", "click adInitialize.showmediumNativeAd", "show", "click adInitialize.hideSmallNativeAd", "click adInitialize.hideAdmobBanner", "show");
 		Assert.Contains("ad: admob rewarded video requested (rewarded-unit)", output);
 		Assert.Contains("ad: rewarded video played (admob)", output);
-		Assert.Contains("ads: banner True, small True", Game.Shows(output)[0]);
+		Assert.Contains("ads: banner True, small True, medium True", Game.Shows(output)[0]);
 		Assert.Contains("ads: banner False, small False", Game.Shows(output)[1]);
 	}
 

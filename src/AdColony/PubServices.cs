@@ -19,7 +19,7 @@ namespace AdColony
         None   = 0x00,
         Badge  = 0x01,
         Sound  = 0x02,
-        Alert  = 0x03
+        Alert  = 0x04
     }
 
     /// <summary>

@@ -2,6 +2,7 @@
 // reached and nothing is shown. Each call prints what would show, load or hide; a rewarded video
 // plays at once and rewards the screen that asked, as the network's completion callback does.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using GoogleMobileAds.Api;
@@ -18,6 +19,7 @@ public class AdsManager
 	public bool smallNativeShowing;
 	public bool mediumNativeShowing;
 	public bool largeNativeShowing;
+	List<string> nativeSetUp = new List<string>();
 
 	public static AdsManager Instance
 	{
@@ -66,9 +68,25 @@ public class AdsManager
 		Print("applovin interstitial loaded");
 	}
 
+	public void initSmallNativeAd(string id, int width, int height, AdPosition position)
+	{
+		SetUpNative("small", id, width, height, position);
+	}
+
+	public void initMediumNativeAd(string id, int width, int height, AdPosition position)
+	{
+		SetUpNative("medium", id, width, height, position);
+	}
+
 	public void initLargeNativeAd(string id, int width, int height, AdPosition position)
 	{
-		Print("large native ad set up (" + id + ", " + width + "x" + height + ", " + position + ")");
+		SetUpNative("large", id, width, height, position);
+	}
+
+	void SetUpNative(string size, string id, int width, int height, AdPosition position)
+	{
+		nativeSetUp.Add(size);
+		Print(size + " native ad set up (" + id + ", " + width + "x" + height + ", " + position + ")");
 	}
 
 	public void LoadApLovinRewardedVideo()
@@ -94,10 +112,15 @@ public class AdsManager
 	}
 
 	/// <summary>
-	/// Size is "small", "medium" or "large".
+	/// Size is "small", "medium" or "large"; one that was never set up shows nothing.
 	/// </summary>
 	public void showNativeAds(string size)
 	{
+		if (!nativeSetUp.Contains(size))
+		{
+			Print(size + " native ad not set up");
+			return;
+		}
 		switch (size)
 		{
 		case "small":
