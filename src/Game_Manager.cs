@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
 using UnityEngine.UI;
-using UnityEngine;
-using System.Collections;
 using System;
-using System.Collections.Generic;
 
 public class Game_Manager : MonoBehaviour {
 
@@ -65,7 +62,6 @@ public class Game_Manager : MonoBehaviour {
 
 	public GameObject countDown_panel;
 	public GameObject[] countDown_obj;
-	private static Dictionary<string, int> cn;
 	public string LevelSceneName = "Store";
 
 	void OnEnable() {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using System.Collections.Generic;
 using UnityEngine.UI;
 
 /// <summary>
@@ -22,14 +21,12 @@ public class Level_Screen : MonoBehaviour {
 
 	public Text missions_text;
 	int levelscreen_ = 1;
-	 static Dictionary <string, int> co;
 
 	 /// <summary>
 	 /// Level sent to the loader by start_level. It only changes when the shown level is unlocked,
 	 /// so it keeps the last unlocked level seen.
 	 /// </summary>
 	 string current_level = "Level1";
-	 static Dictionary <string, int> cp;
 	#endregion Variables
 
 

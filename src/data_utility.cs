@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using System.Collections.Generic;
 using System.IO;
 
 /// <summary>
@@ -87,9 +86,6 @@ public class data_utility : MonoBehaviour
 	[HideInInspector]
 	public int cVehicle_No;
 	
-
-	
-	private static Dictionary<string,int> cq;
 
 	void Awake ()
 	{
