@@ -451,7 +451,6 @@ public class Game_Manager : MonoBehaviour {
 		if(!isLoadingADShow)
          isLoadingADShow = true;
         
-		string l = Application.loadedLevelName;          // to get the current level 
 		gamePlayDialogue.SetActive (false);
 		completeDialogue.SetActive (true);
 		if (map) {
@@ -460,7 +459,7 @@ public class Game_Manager : MonoBehaviour {
 		// making the next level unlcok
 		if (data_utility.instance != null)
         {
-         data_utility.instance.Unlock_Nextlevel(l);
+         data_utility.instance.Unlock_Nextlevel(Application.loadedLevelName);
         }
         
     }

@@ -305,9 +305,7 @@ public class Menu_Manager : MonoBehaviour {
 	
 		string shareSubject = "Reckless Crazy Sky Car Race";
 
-		string oneC_URL = "https://apps.example/store/apps/details?id=com.example.car.race";
-		
-		string shareMessage = oneC_URL;
+		string shareMessage = "https://apps.example/store/apps/details?id=com.example.car.race";
 		SocialNetworks.ShareURL (shareSubject, shareMessage);
 
 		PlaySound.instance.PlayButtonSound ();

@@ -64,7 +64,7 @@ public class Store_Manager : MonoBehaviour
 		// unlock switches still only cover indices 0 to 7.
 		total_vehicles = all_vehicles.Length;
 
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		hide_Banner();
 	}
 	//---------------------------------------
