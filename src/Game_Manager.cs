@@ -124,7 +124,7 @@ public class Game_Manager : MonoBehaviour {
 
         countDown_panel.SetActive(true);
         countDown_obj[0].SetActive(true);
-        PlaySound.instance.PlaycountDownClipound();
+        PlaySound.instance.PlayCountDownSound();
 
 
         while (t < 80)
@@ -144,7 +144,7 @@ public class Game_Manager : MonoBehaviour {
         countDown_obj[0].SetActive(false);
         countDown_obj[1].SetActive(false);
         countDown_obj[2].SetActive(true);
-        PlaySound.instance.PlaycountDownClipound();
+        PlaySound.instance.PlayCountDownSound();
 
         while (t < 220)
         {
@@ -155,7 +155,7 @@ public class Game_Manager : MonoBehaviour {
         countDown_obj[1].SetActive(false);
         countDown_obj[2].SetActive(false);
         countDown_obj[3].SetActive(true);
-        PlaySound.instance.PlaycountDownClipound();
+        PlaySound.instance.PlayCountDownSound();
 
 
         while (t < 290)

@@ -151,7 +151,7 @@ public class PlaySound : MonoBehaviour {
 		}
 	}
 	//----------------
-	public void PlaycountDownClipound()
+	public void PlayCountDownSound()
 	{
 		if(data_utility.instance.sound == 1)
 		{
