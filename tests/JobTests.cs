@@ -4,7 +4,7 @@ using System.IO;
 using Xunit;
 
 /// <summary>
-/// One test a job of the design's list, typed into the player as a person would.
+/// One test a thing that a person does in the game, typed into the player as that person would.
 /// </summary>
 public class JobTests
 {

@@ -1,7 +1,7 @@
 using Xunit;
 
 /// <summary>
-/// The branches and error paths that the jobs rest on and that no job test takes.
+/// The branches and error paths that the game's screens rest on and that no test in JobTests takes.
 /// </summary>
 public class RuleTests
 {
